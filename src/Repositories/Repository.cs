@@ -1,0 +1,9 @@
+using RestSharp;
+
+namespace RaldeNo.Services.Core.Repositories
+{
+    public abstract class Repository
+    {
+        public IRestClient Client { get; set; }
+    }
+}
